@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace PCTime_Common
+{
+    /// <summary>
+    /// 起動時間計測ダイアログに必要な処理群
+    /// </summary> 
+    public class PCTimeClass
+    {
+        #region private member
+
+        /// <summary>
+        /// ソースリスト
+        /// </summary>
+        private List<string> _sourceList = new List<string>(new string[]{
+        "Kernel-General",
+        "Kernel-Power",
+        "Power-Troubleshooter",
+        "EventLog",//6005,6006
+        "Winlogon",//7001,7002
+    });
+
+        /// <summary>
+        /// 取得するログの単位数
+        /// </summary>
+        private int _countLimit = 100;
+        /// <summary>
+        /// Event_IDからユーザ向けメッセージを取得する辞書
+        /// </summary>
+        private Dictionary<int, string> _eventDict;
+        /// <summary>
+        /// イベントリスト
+        /// </summary>
+        private List<WinEvent> _winEventList;
+        #endregion
+
+        #region public member
+        //Datetimeクラスの変換用文字列
+        public const string Convert_FromTimeSpanToString_HM = "hh\\:mm";
+        #endregion
+        #region public method
+        /// <summary>
+        /// PC起動時間を取ってくるメソッド
+        /// </summary>
+        /// <returns>起動時間</returns>
+        public static DateTime GetPcLaunchTime()
+        {
+            DateTime launchTime = DateTime.MinValue;
+            try
+            {
+                int cpuTick = Environment.TickCount & Int32.MaxValue;
+                TimeSpan ts = new TimeSpan(0, 0, 0, 0, cpuTick);
+                launchTime = DateTime.Now - ts;
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+            }
+            return launchTime;
+        }
+
+        /// <summary>
+        /// 入力文字列からTimeSpanを作成するメソッド
+        /// </summary>
+        /// <param name="input">入力文字列</param>
+        /// <returns>作成したTimeSpan。変換できない場合はTimeSpan.Zero</returns>
+        public static TimeSpan GetDateTime(string input)
+        {
+            TimeSpan timespan = new TimeSpan(0);
+            try
+            {
+                timespan = TimeSpan.Parse(input);
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+            }
+            return timespan;
+        }
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// [イベントクラスの初期化
+        /// </summary>
+        public PCTimeClass()
+        {
+            this._winEventList = new List<WinEvent>();
+            this._eventDict = new Dictionary<int, string>();
+            this.MakeEventIdDict();
+        }
+
+        #endregion
+
+        #region PrivateMethod
+
+        /// <summary>
+        /// IDと振る舞いの結び付けの辞書を作成するメソッド
+        /// </summary>
+        private void MakeEventIdDict()
+        {
+            this._eventDict.Add(1, "Sleepからの起動");
+            this._eventDict.Add(42, "Sleepへの移行");
+            this._eventDict.Add(12, "起動");
+            this._eventDict.Add(13, "シャットダウン");
+            this._eventDict.Add(6005, "起動");
+            this._eventDict.Add(6006, "シャットダウン");
+            this._eventDict.Add(7001, "ログオン");
+            this._eventDict.Add(7002, "ログオフ");
+        }
+        #endregion
+
+        #region public method
+
+        /// <summary>
+        /// 外部にイベントを追加するメソッド
+        /// </summary>
+        /// <param name="winEvent">追加するイベント</param>
+        public void AddEvent(WinEvent winEvent)
+        {
+            this._winEventList.Add(winEvent);
+        }
+
+        /// <summary>
+        /// Windowsイベントログから今日の起動、再開、シャットダウンのイベント
+        /// 取得するメソッド
+        /// </summary>
+        public void GetEventsFromLog()
+        {
+            try
+            {
+                foreach (EventLog elog in EventLog.GetEventLogs())
+                {
+                    if (elog.Log != "System")
+                    {
+                        continue;
+                    }
+                    int count = 0;
+                    for (int index = elog.Entries.Count - 1; index > 0; index--)
+                    {
+                        foreach (string source in _sourceList)
+                        {
+                            if (elog.Entries[index].Source.Contains(source))
+                            {
+                                foreach (EventID id in Enum.GetValues(typeof(EventID)))
+                                {
+                                    int eventID = (int)id;
+                                    if (elog.Entries[index].InstanceId == eventID)
+                                    {
+                                        this.AddEvent(new WinEvent(eventID,
+                                            elog.Entries[index].TimeGenerated,
+                                            elog.Entries[index].Message,
+                                            this._eventDict[eventID]));
+                                        count++;
+                                    }
+                                }
+                            }
+                        }
+                        if (count > this._countLimit - 1)
+                        {
+                            break;
+                        }
+                    }
+                }
+
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 現在取得済みのイベント数を返すメソッド
+        /// </summary>
+        /// <returns>イベントの数</returns>
+        public int GetEventNum()
+        {
+            int num = 0;
+            if(this._winEventList == null)
+            {
+                return 0;
+            }
+            if (this._winEventList != null)
+            {
+                num = this._winEventList.Count;
+            }
+            return num;
+        }
+        #endregion
+
+        public string GetTotalEventsList()
+        {
+            string response = string.Empty;
+            if (this._winEventList == null)
+            {
+                return response;
+            }
+            try
+            {
+                foreach (WinEvent temp in this._winEventList)
+                {
+                    response += temp.EventTime.ToString("[yyyy/MM/dd HH:mm:ss]") + "," +
+                        temp.UserMeesage + Environment.NewLine;
+                }
+            }
+            catch (Exception e)
+            {
+                response = e.ToString();
+            }
+            return response;
+        }
+
+        /// <summary>
+        /// 本日の起動イベントの一番早いものを取得する
+        /// </summary>
+        public DateTime GetFirstestDateTimeOfToday()
+        {
+            TimeSpan ts = new TimeSpan(0, 23, 59, 59, 999);
+            DateTime response = DateTime.Today;
+            Dictionary<int, bool> dict = this.MakeLaunchTimeDict();
+            try
+            {
+                for (int index = 0; index < this._winEventList.Count; index++)
+                {
+                    if (dict.ContainsKey(this._winEventList[index].EventID) &&
+                        dict[this._winEventList[index].EventID])
+                    {
+                        TimeSpan tempTs = this._winEventList[index].EventTime - DateTime.Today;
+                        if (tempTs.TotalMilliseconds > 0 &&
+                            ts.TotalMilliseconds >= tempTs.TotalMilliseconds)
+                        {
+                            ts = tempTs;
+                            response = this._winEventList[index].EventTime;
+                        }
+
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+            }
+            return response;
+        }
+
+        public List<DateTime> GetTodayList()
+        {
+            List<DateTime> list = new List<DateTime>();
+            Dictionary<int, bool> dict = this.MakeLaunchTimeDict();
+            try
+            {
+                for (int index = 0; index < this._winEventList.Count; index++)
+                {
+                    if (dict.ContainsKey(this._winEventList[index].EventID) &&
+                        dict[this._winEventList[index].EventID])
+                    {
+                        DateTime todayStart = DateTime.Today;
+                        DateTime todayEnd = DateTime.Today.AddDays(1);
+                        TimeSpan firstTimeSpan = this._winEventList[index].EventTime - todayStart;
+                        TimeSpan todayTimeSpan = this._winEventList[index].EventTime - todayEnd;
+                        if (firstTimeSpan.TotalMilliseconds >= 0 && todayTimeSpan.TotalMilliseconds <= 0)
+                        {
+                            list.Add(this._winEventList[index].EventTime);
+                        }
+                    }
+                }
+                list.Sort((a, b) => a.CompareTo(b));
+            }
+            catch (Exception e)
+            {
+
+                e.ToString();
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 起動イベントかどうか判断する辞書を作る
+        /// </summary>
+        /// <returns>判断する辞書</returns>
+        private Dictionary<int, bool> MakeLaunchTimeDict()
+        {
+            return new Dictionary<int, bool>()
+            {
+                {(int)EventID.Wakeup, true },{(int)EventID.ToSleep, false },
+                {(int)EventID.Launch, true },{(int)EventID.Shutdown, false },
+                {(int)EventID.SystemStart, true },{(int)EventID.SystemShutdown, false },
+                {(int)EventID.LogOn, true },{(int)EventID.LogOff, false },
+                { (int)EventID.Strange, true }
+            };
+        }
+    }
+}
