@@ -3,6 +3,21 @@ namespace PCTime_Outloolk
     using System;
     using Microsoft.Office.Tools;
     
+    /// <summary>
+    /// アドイン本体。Outlook が Factory とサービスプロバイダーを渡して作成する
+    /// </summary>
+    public sealed partial class ThisAddIn : Microsoft.Office.Tools.Outlook.OutlookAddInBase
+    {
+        internal Microsoft.Office.Interop.Outlook.Application Application;
+        
+        public ThisAddIn(global::Microsoft.Office.Tools.Outlook.Factory factory, global::System.IServiceProvider serviceProvider)
+        {
+            Globals.Factory = factory;
+            this.Application = ((Microsoft.Office.Interop.Outlook.Application)(serviceProvider.GetService(typeof(Microsoft.Office.Interop.Outlook.Application))));
+            Globals.ThisAddIn = this;
+        }
+    }
+    
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "15.0.0.0")]
     internal sealed partial class Globals
@@ -10,6 +25,8 @@ namespace PCTime_Outloolk
         private Globals()
         {
         }
+        
+        private static ThisAddIn _ThisAddIn;
         
         private static global::Microsoft.Office.Tools.Outlook.Factory _factory;
         

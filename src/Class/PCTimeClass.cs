@@ -140,7 +140,7 @@ namespace PCTime_Common
                         continue;
                     }
                     int count = 0;
-                    for (int index = elog.Entries.Count - 1; index > 0; index--)
+                    for (int index = elog.Entries.Count - 1; index >= 0; index--)
                     {
                         foreach (string source in _sourceList)
                         {

@@ -151,6 +151,7 @@ namespace PCTime_Outloolk
         internal RibbonGroup group_PcTime;
         internal RibbonCheckBox checkBox_PChistory;
         internal RibbonCheckBox checkBoxShow;
+        internal RibbonButton buttonSetLaunchTime;
         internal RibbonDropDown dropDown_LaunchTime;
         internal RibbonEditBox editBoxBreakTime;
         internal RibbonEditBox editBoxWorkTime;

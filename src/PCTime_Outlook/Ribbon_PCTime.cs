@@ -11,7 +11,7 @@ namespace PCTime_Outloolk
     {
         #region Private Member
 
-        PCTime_SettingModel _setting;
+        PCTime_SettingModel _setting = new PCTime_SettingModel();
         DateTime _selecteDateTime;
         bool _selectedChanged;
         DateTime _workStartTime;

@@ -5,6 +5,11 @@ namespace PCTime_Outloolk
     [System.Diagnostics.DebuggerNonUserCodeAttribute()] [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "15.0.0.0")]
     internal sealed partial class ThisRibbonCollection : RibbonCollectionBase
     {
+        internal ThisRibbonCollection(global::Microsoft.Office.Tools.Ribbon.RibbonFactory factory) :
+                base(factory)
+        {
+        }
+
         internal Ribbon_PCTime Ribbon_PCTime
         {
             get
