@@ -32,10 +32,11 @@ internal static class Program
             }
         }
 
-        for (int index = 0; index < args.Length; index += args[index] == "click" ? 2 : 3)
+        for (int index = 0, length = 0; index < args.Length; index += length)
         {
+            length = args[index] == "click" ? 2 : 3;
             RibbonComponent control = ribbon.Tabs.SelectMany(tab => tab.Groups).SelectMany(group => group.Items).Single(item => item.Name == args[index + 1]);
-            Console.WriteLine("> " + string.Join(" ", args.Skip(index).Take(args[index] == "click" ? 2 : 3)));
+            Console.WriteLine("> " + string.Join(" ", args.Skip(index).Take(length)));
             switch (args[index])
             {
                 case "click":
