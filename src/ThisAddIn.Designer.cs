@@ -10,7 +10,8 @@ namespace PCTime_Outloolk
     {
         internal Microsoft.Office.Interop.Outlook.Application Application;
         
-        public ThisAddIn(global::Microsoft.Office.Tools.Outlook.Factory factory, global::System.IServiceProvider serviceProvider)
+        public ThisAddIn(global::Microsoft.Office.Tools.Outlook.Factory factory, global::System.IServiceProvider serviceProvider) : 
+                base(factory, serviceProvider)
         {
             Globals.Factory = factory;
             this.Application = ((Microsoft.Office.Interop.Outlook.Application)(serviceProvider.GetService(typeof(Microsoft.Office.Interop.Outlook.Application))));

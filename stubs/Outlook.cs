@@ -24,6 +24,9 @@ namespace Microsoft.Office.Tools.Outlook
     /// <summary>The stand-in shows no form regions: every collection of them is empty.</summary>
     public class OutlookAddInBase
     {
+        /// <summary>Outlook hands the add-in its factory and services; the stand-in's base keeps neither.</summary>
+        protected OutlookAddInBase(Factory factory, IServiceProvider serviceProvider) { }
+
         public IList<IFormRegion> GetFormRegions() { return new List<IFormRegion>(); }
 
         public FormRegionCollectionBase GetFormRegions(Explorer explorer, Type type) { return (FormRegionCollectionBase)Activator.CreateInstance(type, this.GetFormRegions()); }

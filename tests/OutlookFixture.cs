@@ -23,10 +23,12 @@ public class OutlookFixture
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.ConfigFolder);
         Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(this.ConfigFolder, "eventlog"));
         Write("System", "Microsoft-Windows-Kernel-General", 12);
+        Write("System", "Microsoft-Windows-Power-Troubleshooter", 1);
         Write("System", "Microsoft-Windows-Winlogon", 7001);
+        Write("System", "Microsoft-Windows-Kernel-General", 1); // time change, no wake-up
         Write("System", "Microsoft-Windows-Kernel-General", 13);
         Write("System", "Service Control Manager", 7001);
-        Write("Application", "Microsoft-Windows-Kernel-Power", 1);
+        Write("Application", "Microsoft-Windows-Kernel-Power", 42);
         ServiceContainer services = new ServiceContainer();
         services.AddService(typeof(Application), this.Application);
         new ThisAddIn(new Factory(), services);

@@ -15,10 +15,10 @@ public class PCTimeClassTests
         PCTimeClass timeCls = new PCTimeClass();
         timeCls.GetEventsFromLog();
 
-        Assert.Equal(3, timeCls.GetEventNum());
+        Assert.Equal(4, timeCls.GetEventNum());
         string[] lines = timeCls.GetTotalEventsList().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-        Assert.Equal(new[] { "シャットダウン[13]", "ログオン[7001]", "起動[12]" }, lines.Select(line => line.Substring(line.IndexOf(',') + 1)));
-        Assert.Matches(@"^\[\d{4}/\d{2}/\d{2} \d{2}:\d{2}:\d{2}\],", lines[2]);
+        Assert.Equal(new[] { "シャットダウン[13]", "ログオン[7001]", "Sleepからの起動[1]", "起動[12]" }, lines.Select(line => line.Substring(line.IndexOf(',') + 1)));
+        Assert.Matches(@"^\[\d{4}/\d{2}/\d{2} \d{2}:\d{2}:\d{2}\],", lines[3]);
     }
 
     [Fact]

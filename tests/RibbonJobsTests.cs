@@ -38,7 +38,7 @@ public class RibbonJobsTests
         var labels = OutlookFixture.Control<RibbonDropDown>(this._outlook.LoadRibbon(), "dropDown_LaunchTime").Items.Select(item => item.Label).ToList();
 
         int cpuStartToday = PCTimeClass.GetPcLaunchTime().Date == DateTime.Today ? 1 : 0;
-        Assert.Equal(2 + cpuStartToday, labels.Count);
+        Assert.Equal(3 + cpuStartToday, labels.Count);
         Assert.Equal(labels.OrderBy(label => label, StringComparer.Ordinal), labels);
         Assert.All(labels, label => Assert.StartsWith(DateTime.Today.ToString("yyyy/MM/dd"), label));
     }
@@ -67,6 +67,7 @@ public class RibbonJobsTests
         Assert.InRange(item.Start, earliest.AddSeconds(-1), earliest.AddSeconds(1));
         Assert.Equal(item.Start.AddMinutes(1), item.End);
         Assert.False(item.ReminderSet);
+        Assert.Equal(OlSensitivity.olConfidential, item.Sensitivity);
         Assert.Contains(",起動[12]", item.Body);
         Assert.Contains(",ログオン[7001]", item.Body);
         Assert.Contains("PC 起動時間", console.ToString());

@@ -12,15 +12,15 @@ namespace PCTime_Common
         #region private member
 
         /// <summary>
-        /// ソースリスト
+        /// ソースリスト（ソースごとに取得するイベントID）
         /// </summary>
-        private List<string> _sourceList = new List<string>(new string[]{
-        "Kernel-General",
-        "Kernel-Power",
-        "Power-Troubleshooter",
-        "EventLog",//6005,6006
-        "Winlogon",//7001,7002
-    });
+        private Dictionary<string, EventID[]> _sourceList = new Dictionary<string, EventID[]>{
+        { "Kernel-General", new EventID[]{ EventID.Launch, EventID.Shutdown } },//12,13
+        { "Kernel-Power", new EventID[]{ EventID.ToSleep } },//42
+        { "Power-Troubleshooter", new EventID[]{ EventID.Wakeup } },//1
+        { "EventLog", new EventID[]{ EventID.SystemStart, EventID.SystemShutdown } },//6005,6006
+        { "Winlogon", new EventID[]{ EventID.LogOn, EventID.LogOff } },//7001,7002
+    };
 
         /// <summary>
         /// 取得するログの単位数
@@ -50,8 +50,9 @@ namespace PCTime_Common
             DateTime launchTime = DateTime.MinValue;
             try
             {
-                int cpuTick = Environment.TickCount & Int32.MaxValue;
-                TimeSpan ts = new TimeSpan(0, 0, 0, 0, cpuTick);
+                // TickCountは符号なし32ビットの経過ミリ秒（約49.7日で一周する）
+                uint cpuTick = (uint)Environment.TickCount;
+                TimeSpan ts = TimeSpan.FromMilliseconds(cpuTick);
                 launchTime = DateTime.Now - ts;
             }
             catch (Exception e)
@@ -142,14 +143,15 @@ namespace PCTime_Common
                     int count = 0;
                     for (int index = elog.Entries.Count - 1; index >= 0; index--)
                     {
-                        foreach (string source in _sourceList)
+                        foreach (KeyValuePair<string, EventID[]> source in _sourceList)
                         {
-                            if (elog.Entries[index].Source.Contains(source))
+                            if (elog.Entries[index].Source.Contains(source.Key))
                             {
-                                foreach (EventID id in Enum.GetValues(typeof(EventID)))
+                                foreach (EventID id in source.Value)
                                 {
                                     int eventID = (int)id;
-                                    if (elog.Entries[index].InstanceId == eventID)
+                                    // 旧形式のソースのInstanceIdは上位16ビットに修飾子を持つ
+                                    if ((elog.Entries[index].InstanceId & 0xFFFF) == eventID)
                                     {
                                         this.AddEvent(new WinEvent(eventID,
                                             elog.Entries[index].TimeGenerated,
@@ -165,6 +167,7 @@ namespace PCTime_Common
                             break;
                         }
                     }
+                    elog.Dispose();
                 }
 
             }

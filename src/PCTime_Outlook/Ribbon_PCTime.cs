@@ -95,8 +95,8 @@ namespace PCTime_Outloolk
                 item.AllDayEvent = false;
                 item.ReminderSet = false;
                 item.Subject = "PC 起動時間";
-                item.Save();
                 item.Sensitivity = OlSensitivity.olConfidential;
+                item.Save();
                 if (this._setting.ShowByDialog)
                 {
                     item.Display(true);
@@ -112,7 +112,7 @@ namespace PCTime_Outloolk
             }
             catch (System.Exception excep)
             {
-                excep.ToString();
+                MessageBox.Show("予定表に出力できませんでした。" + Environment.NewLine + excep.Message);
             }
         }
 
