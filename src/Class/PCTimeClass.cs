@@ -104,14 +104,14 @@ namespace PCTime_Common
         /// </summary>
         private void MakeEventIdDict()
         {
-            this._eventDict.Add(1, "Sleepからの起動");
-            this._eventDict.Add(42, "Sleepへの移行");
-            this._eventDict.Add(12, "起動");
-            this._eventDict.Add(13, "シャットダウン");
-            this._eventDict.Add(6005, "起動");
-            this._eventDict.Add(6006, "シャットダウン");
-            this._eventDict.Add(7001, "ログオン");
-            this._eventDict.Add(7002, "ログオフ");
+            this._eventDict.Add((int)EventID.Wakeup, "Sleepからの起動");
+            this._eventDict.Add((int)EventID.ToSleep, "Sleepへの移行");
+            this._eventDict.Add((int)EventID.Launch, "起動");
+            this._eventDict.Add((int)EventID.Shutdown, "シャットダウン");
+            this._eventDict.Add((int)EventID.SystemStart, "起動");
+            this._eventDict.Add((int)EventID.SystemShutdown, "シャットダウン");
+            this._eventDict.Add((int)EventID.LogOn, "ログオン");
+            this._eventDict.Add((int)EventID.LogOff, "ログオフ");
         }
         #endregion
 

@@ -132,8 +132,8 @@ namespace PCTime_Outloolk
             item.AllDayEvent = false;
             item.Subject = "終業予定時間";
             item.Body = "PC起動時間=" + this._workStartTime.ToString("yyyy/MM/dd HH:mm:ss") + "から計算" + Environment.NewLine +
-                "業務時間 =" + workTime.ToString("hh\\:mm") + Environment.NewLine +
-                "休憩時間 =" + breakTime.ToString("hh\\:mm");
+                "業務時間 =" + workTime.ToString(PCTimeClass.Convert_FromTimeSpanToString_HM) + Environment.NewLine +
+                "休憩時間 =" + breakTime.ToString(PCTimeClass.Convert_FromTimeSpanToString_HM);
             item.Save();
         }
 
