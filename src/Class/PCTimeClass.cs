@@ -86,7 +86,7 @@ namespace PCTime_Common
         #region Constructor
 
         /// <summary>
-        /// [イベントクラスの初期化
+        /// イベントクラスの初期化
         /// </summary>
         public PCTimeClass()
         {

@@ -9,7 +9,7 @@ namespace PCTime_Common
     {
         #region Private Member
         /// <summary>
-        /// [イベントのイベントID
+        /// イベントのイベントID
         /// 各IDは列挙型EventIDで定義
         /// </summary>
         private int _eventID;
